@@ -91,7 +91,7 @@ namespace Java.Interop {
 	/// the stand-in that carries that Register name, if any.
 	/// </summary>
 	internal sealed record JavaClass (string Name) {
-		internal Type? Implementation => typeof (JavaClass).Assembly.GetTypes ()
+		internal Type? Implementation { get; } = typeof (JavaClass).Assembly.GetTypes ()
 			.FirstOrDefault (t => t.IsSubclassOf (typeof (JavaObject)) && t.GetCustomAttribute<RegisterAttribute> ()?.Name == Name);
 	}
 
