@@ -70,7 +70,7 @@ namespace Com.Cyralia.Tygolibrary {
 
 			try {
 				// A null activity is passed to Java as a null reference.
-				var __o0 = new global::Java.Interop.JniArgumentValue ((appActivity == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) appActivity).Handle);
+				var __o0 = new global::Java.Interop.JniArgumentValue ((appActivity == null) ? global::System.IntPtr.Zero : appActivity.Handle);
 				var __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 				__args [0] = __o0;
 				// Allocation and the Java constructor call are split so the handle is attached
@@ -178,7 +178,7 @@ namespace Com.Cyralia.Tygolibrary {
 			try {
 				var __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 				// A null bundle reaches Java as null.
-				__args [0] = new global::Java.Interop.JniArgumentValue ((savedInstanceState == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) savedInstanceState).Handle);
+				__args [0] = new global::Java.Interop.JniArgumentValue ((savedInstanceState == null) ? global::System.IntPtr.Zero : savedInstanceState.Handle);
 				_members.InstanceMethods.InvokeNonvirtualVoidMethod ("setSavedState.(Landroid/os/Bundle;)V", this, __args);
 			} finally {
 				global::System.GC.KeepAlive (savedInstanceState);
@@ -314,10 +314,9 @@ namespace Com.Cyralia.Tygolibrary {
 				if (id_onError_Ljava_lang_Error_ == IntPtr.Zero)
 					id_onError_Ljava_lang_Error_ = JNIEnv.GetMethodID (class_ref, "onError", "(Ljava/lang/Error;)V");
 				JValue* __args = stackalloc JValue [1];
-				// Error is reached through Throwable for its handle. A null error is sent as a
-				// null reference.
-				__args [0] = new JValue (error == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) error).Handle);
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onError_Ljava_lang_Error_, __args);
+				// A null error is sent as a null reference.
+				__args [0] = new JValue (error == null ? IntPtr.Zero : error.Handle);
+				JNIEnv.CallVoidMethod (Handle, id_onError_Ljava_lang_Error_, __args);
 			}
 
 			static Delegate? cb_onSuccess_Ljava_lang_String_;
@@ -346,7 +345,7 @@ namespace Com.Cyralia.Tygolibrary {
 				IntPtr native_resourcePath = JNIEnv.NewString (resourcePath);
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_resourcePath);
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onSuccess_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_onSuccess_Ljava_lang_String_, __args);
 				JNIEnv.DeleteLocalRef (native_resourcePath);
 			}
 
@@ -374,7 +373,7 @@ namespace Com.Cyralia.Tygolibrary {
 				IntPtr native_checkoutId = JNIEnv.NewString (checkoutId);
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_checkoutId);
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onSuccessCheckoutId_Ljava_lang_String_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_onSuccessCheckoutId_Ljava_lang_String_, __args);
 				JNIEnv.DeleteLocalRef (native_checkoutId);
 			}
 
