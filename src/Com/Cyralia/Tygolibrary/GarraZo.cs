@@ -69,10 +69,9 @@ namespace Com.Cyralia.Tygolibrary {
 				return;
 
 			try {
-				// A null activity is passed to Java as a null reference.
-				var __o0 = new global::Java.Interop.JniArgumentValue ((appActivity == null) ? global::System.IntPtr.Zero : appActivity.Handle);
 				var __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-				__args [0] = __o0;
+				// A null activity is passed to Java as a null reference.
+				__args [0] = new global::Java.Interop.JniArgumentValue ((appActivity == null) ? global::System.IntPtr.Zero : appActivity.Handle);
 				// Allocation and the Java constructor call are split so the handle is attached
 				// before the constructor runs. A call back into managed code during construction
 				// then finds this peer.

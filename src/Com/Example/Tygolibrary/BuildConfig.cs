@@ -17,8 +17,7 @@ namespace Com.Example.Tygolibrary {
 			get {
 				const string __id = "DEBUG.Z";
 
-				var __v = _members.StaticFields.GetBooleanValue (__id);
-				return __v;
+				return _members.StaticFields.GetBooleanValue (__id);
 			}
 		}
 
